@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using EltaTra.Models;
+
+namespace EltaTra.Data
+{
+    public class EmpanadaData
+    {
+        private static string Servidor = "localhost";
+        private static string BaseDatos = "db_DraveRa";
+        public static string InsertaEmpanada(Empanada registro)
+        {
+            string mensaje = "";
+
+            Conexion con = new Conexion();
+            SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
+            SqlCommand cmd = new SqlCommand("sp_iudc_Tab_Empanadas", conectaDB);
+            cmd.CommandType = CommandType.StoredProcedure;
+
+            cmd.Parameters.AddWithValue("@modo", "I");
+            cmd.Parameters.AddWithValue("@IdEmpanada", registro.IdEmpanada);
+            cmd.Parameters.AddWithValue("@DescripcionEmpanada", registro.DescripcionEmpanada);
+            cmd.Parameters.AddWithValue("@PrecioUnitario", registro.PrecioUnitario);
+            cmd.Parameters.AddWithValue("@Precio", registro.Precio);
+            cmd.Parameters.AddWithValue("@Cantidad", registro.Cantidad);
+            cmd.Parameters.Add("@mensaje", SqlDbType.VarChar, 50);
+            cmd.Parameters["@mensaje"].Direction = ParameterDirection.Output;
+
+            try
+            {
+                cmd.ExecuteNonQuery();
+                mensaje = Convert.ToString(cmd.Parameters["@mensaje"].Value);
+            }
+            catch (SqlException ex)
+            {
+                return "Error en el registro : " + ex;
+            }
+            finally
+            {
+                con.cerrarConexion();
+            }
+            return mensaje;
+        }
+
+        public static string ActualizaEmpanada(Empanada registro)
+        {
+            string mensaje = "";
+
+            Conexion con = new Conexion();
+            SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
+            SqlCommand cmd = new SqlCommand("sp_iudc_Tab_Empanadas", conectaDB);
+            cmd.CommandType = CommandType.StoredProcedure;
+
+            cmd.Parameters.AddWithValue("@modo", "U");
+            cmd.Parameters.AddWithValue("@IdEmpanada", registro.IdEmpanada);
+            cmd.Parameters.AddWithValue("@DescripcionEmpanada", registro.DescripcionEmpanada);
+            cmd.Parameters.AddWithValue("@PrecioUnitario", registro.PrecioUnitario);
+            cmd.Parameters.AddWithValue("@Precio", registro.Precio);
+            cmd.Parameters.AddWithValue("@Cantidad", registro.Cantidad);
+            cmd.Parameters.Add("@mensaje", SqlDbType.VarChar, 50);
+            cmd.Parameters["@mensaje"].Direction = ParameterDirection.Output;
+
+            try
+            {
+                cmd.ExecuteNonQuery();
+                mensaje = "Registro actualizado correctamente...";
+            }
+            catch (SqlException ex)
+            {
+                mensaje = "Error en el registro : " + ex;
+            }
+            finally
+            {
+                con.cerrarConexion();
+            }
+            return mensaje;
+        }
+
+        public static string EliminaEmpanada(Empanada registro)
+        {
+            string mensaje = "";
+
+            Conexion con = new Conexion();
+            SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
+            SqlCommand cmd = new SqlCommand("sp_iudc_Tab_Empanadas", conectaDB);
+            cmd.CommandType = CommandType.StoredProcedure;
+
+            cmd.Parameters.AddWithValue("@modo", "D");
+            cmd.Parameters.AddWithValue("@IdEmpanada", registro.IdEmpanada);
+            cmd.Parameters.AddWithValue("@DescripcionEmpanada", "Delete");
+            cmd.Parameters.AddWithValue("@PrecioUnitario", registro.PrecioUnitario);
+            cmd.Parameters.AddWithValue("@Precio", registro.Precio);
+            cmd.Parameters.AddWithValue("@Cantidad", registro.Cantidad);
+            cmd.Parameters.Add("@mensaje", SqlDbType.VarChar, 50);
+            cmd.Parameters["@mensaje"].Direction = ParameterDirection.Output;
+
+            try
+            {
+                cmd.ExecuteNonQuery();
+                mensaje = "Registro eliminado...";
+            }
+            catch (SqlException ex)
+            {
+                mensaje = "Error en el registro : " + ex;
+            }
+            finally
+            {
+                con.cerrarConexion();
+            }
+            return mensaje;
+        }
+
+        public static List<Empanada> ConsultaEmpanada(string campo, string registro)
+        {
+            List<Empanada> lista = new List<Empanada>();
+
+            Conexion con = new Conexion();
+            SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
+            SqlCommand cmd = new SqlCommand("sp_b_Tab_Empanadas", conectaDB);
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.Parameters.AddWithValue("@cCampo", campo);
+            cmd.Parameters.AddWithValue("@vBuscar", registro);
+
+            try
+            {
+                SqlDataReader sqlReadEmpleado = cmd.ExecuteReader();
+                while (sqlReadEmpleado.Read())
+                {
+                    Empanada registros = new Empanada()
+                    {
+                        IdEmpanada = (int)sqlReadEmpleado["IdEmpanada"],
+                        DescripcionEmpanada = Convert.ToString(sqlReadEmpleado["DescripcionEmpanada"]).Trim(),
+                        PrecioUnitario = (int)sqlReadEmpleado["PrecioUnitario"],
+                        Precio = (int)sqlReadEmpleado["Precio"],
+                        Cantidad = (int)sqlReadEmpleado["Cantidad"],
+
+                    };
+                    lista.Add(registros);
+                }
+            }
+            catch (SqlException ex)
+            {
+                ex.ToString();
+            }
+            catch (Exception ex)
+            {
+                var error = ex.ToString();
+            }
+            finally
+            {
+                con.cerrarConexion();
+            }
+            return lista;
+        }
+
+        public static List<Empanada> ListaEmpanadas()
+        {
+            List<Empanada> lista = new List<Empanada>();
+
+            Conexion con = new Conexion();
+            SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
+            SqlCommand cmd = new SqlCommand("sp_c_Tab_Empanadas", conectaDB);
+            cmd.CommandType = CommandType.StoredProcedure;
+            try
+            {
+                SqlDataReader sqlReadGenero = cmd.ExecuteReader();
+                if (sqlReadGenero.HasRows)
+                {
+
+                    while (sqlReadGenero.Read())
+                    {
+                        Empanada registro = new Empanada()
+                        {
+                            IdEmpanada= sqlReadGenero.GetInt32(0),
+                            DescripcionEmpanada = sqlReadGenero.GetString(1).ToUpper(),
+                            PrecioUnitario = sqlReadGenero.GetInt32(2),
+                            Precio = sqlReadGenero.GetInt32(3),
+                            Cantidad = sqlReadGenero.GetInt32(4)
+                        };
+                        lista.Add(registro);
+                    }
+                }
+            }
+            catch (SqlException ex)
+            {
+                ex.ToString();
+            }
+            catch (Exception ex)
+            {
+                var error = ex.ToString();
+            }
+            finally
+            {
+                con.cerrarConexion();
+            }
+            return lista;
+        }
+    }
+}

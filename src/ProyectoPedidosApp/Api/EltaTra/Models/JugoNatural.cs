@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace EltaTra.Models
+{
+    public class JugoNatural
+    {
+        
+    }
+}
