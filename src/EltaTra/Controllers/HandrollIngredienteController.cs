@@ -28,6 +28,7 @@ namespace EltaTra.Controllers
             return HandrollIngredienteData.ActualizaHandrollIngrediente(handrollIng);
         }
 
+        [HttpDelete]
         public string EliminaHandrollIngrediente(HandrollIngrediente handrollIng)
         {
             return HandrollIngredienteData.EliminaHandrollIngrediente(handrollIng);

@@ -28,6 +28,7 @@ namespace EltaTra.Controllers
             return IngredienteData.ActualizaIngrediente(ingrediente);
         }
 
+        [HttpDelete]
         public string EliminaIngrediente(Ingrediente ingrediente)
         {
             return IngredienteData.EliminaIngrediente(ingrediente);

@@ -28,6 +28,7 @@ namespace EltaTra.Controllers
             return InventarioIngredienteData.ActualizaInventarioIngrediente(registro);
         }
 
+        [HttpDelete]
         public string EliminaEnvoltura(Envoltura registro)
         {
             return EnvolturaData.EliminaEnvoltura(registro);

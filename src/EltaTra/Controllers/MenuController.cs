@@ -28,6 +28,7 @@ namespace EltaTra.Controllers
             return MenuData.ActualizaMenu(menu);
         }
 
+        [HttpDelete]
         public string EliminaMenu(Menu registro)
         {
             return MenuData.EliminaMenu(registro);

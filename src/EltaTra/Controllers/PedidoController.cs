@@ -28,6 +28,7 @@ namespace EltaTra.Controllers
             return PedidoData.ActualizaPedido(pedido);
         }
 
+        [HttpDelete]
         public string EliminaPedido(Pedido pedido)
         {
             return PedidoData.EliminaPedido(pedido);

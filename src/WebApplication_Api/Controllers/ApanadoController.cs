@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return ApanadoData.ActualizaApanado(apanado);
         }
 
+        [HttpDelete]
         public string EliminaApanado(Apanado registro)
         {
             return ApanadoData.EliminaApanado(registro);

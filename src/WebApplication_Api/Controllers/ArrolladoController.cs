@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return IngredienteData.ActualizaIngrediente(ingrediente);
         }
 
+        [HttpDelete]
         public string EliminaIngrediente(Ingrediente ingrediente)
         {
             return IngredienteData.EliminaIngrediente(ingrediente);

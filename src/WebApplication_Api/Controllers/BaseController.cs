@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return BaseData.ActualizaBase(registro);
         }
 
+        [HttpDelete]
         public string EliminaBase(Base registro)
         {
             return BaseData.EliminaBase(registro);

@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return BaseIngredienteData.ActualizaBaseIngrediente(ingrediente);
         }
 
+        [HttpDelete]
         public string EliminaBaseIngrediente(BaseIngrediente ingrediente)
         {
             return BaseIngredienteData.EliminaBaseIngrediente(ingrediente);

@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return BebestibleData.ActualizaBebestible(bebestible);
         }
 
+        [HttpDelete]
         public string EliminaBebestible(Bebestible bebestible)
         {
             return BebestibleData.EliminaBebestible(bebestible);

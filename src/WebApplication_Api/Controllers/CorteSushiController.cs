@@ -33,6 +33,7 @@ namespace EltaTra.Controllers
             return CorteSushiData.ActualizaCorteSushi(registro);
         }
 
+        [HttpDelete]
         public string EliminaCorteSushi(CorteSushi registro)
         {
             return CorteSushiData.EliminaCorteSushi(registro);

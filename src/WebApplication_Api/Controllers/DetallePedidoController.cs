@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return DetallePedidoData.ActualizaDetallePedido(registro);
         }
 
+        [HttpDelete]
         public string EliminaBase(DetallePedido registro)
         {
             return DetallePedidoData.EliminaDetallePedido(registro);

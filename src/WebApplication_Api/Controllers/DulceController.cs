@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return DulceData.ActualizaDulce(registro);
         }
 
+        [HttpDelete]
         public string EliminaDulce(Dulce registro)
         {
             return DulceData.EliminaDulce(registro);

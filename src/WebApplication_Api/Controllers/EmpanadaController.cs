@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return EmpanadaData.ActualizaEmpanada(registro);
         }
 
+        [HttpDelete]
         public string EliminaEmpanada(Empanada registro)
         {
             return EmpanadaData.EliminaEmpanada(registro);

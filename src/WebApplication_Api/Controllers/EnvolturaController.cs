@@ -33,6 +33,7 @@ namespace EltaTra.Controllers
             return EnvolturaData.ActualizaEnvoltura(registro);
         }
 
+        [HttpDelete]
         public string EliminaEnvoltura(Envoltura registro)
         {
             return EnvolturaData.EliminaEnvoltura(registro);

@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return EnvolturaIngredienteData.ActualizaEnvolturaIngrediente(registro);
         }
 
+        [HttpDelete]
         public string EliminaEnvolturaIngrediente(EnvolturaIngrediente registro)
         {
             return EnvolturaIngredienteData.EliminaEnvolturaIngrediente(registro);

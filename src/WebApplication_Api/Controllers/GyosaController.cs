@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return GyosaData.ActualizaGyosa(gyosa);
         }
 
+        [HttpDelete]
         public string EliminaGyosa(Gyosa gyosa)
         {
             return GyosaData.EliminaGyosa(gyosa);

@@ -34,6 +34,7 @@ namespace EltaTra.Controllers
             return HandrollData.ActualizaHandroll(handroll);
         }
 
+        [HttpDelete]
         public string EliminaHandroll(Handroll handroll)
         {
             return HandrollData.EliminaHandroll(handroll);
