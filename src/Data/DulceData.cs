@@ -85,7 +85,7 @@ namespace EltaTra.Data
 
             Conexion con = new Conexion();
             SqlConnection conectaDB = con.abrirConexion(Servidor, BaseDatos);
-            SqlCommand cmd = new SqlCommand("sp_iud_Tab_Dulces", conectaDB);
+            SqlCommand cmd = new SqlCommand("sp_iudc_Tab_Dulces", conectaDB);
             cmd.CommandType = CommandType.StoredProcedure;
 
             cmd.Parameters.AddWithValue("@modo", "D");

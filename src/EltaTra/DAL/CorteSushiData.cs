@@ -82,7 +82,7 @@ namespace EltaTra.Data
             SqlCommand procedimiento = new SqlCommand("sp_iud_Tab_CortesSushi", abrirDB);
             procedimiento.CommandType = CommandType.StoredProcedure;
 
-            procedimiento.Parameters.AddWithValue("@IdCorteSushi", registro.IdCortesSushi);
+            procedimiento.Parameters.AddWithValue("@IdCortesSushi", registro.IdCortesSushi);
             procedimiento.Parameters.AddWithValue("@Descripcion", "Delete");            
             procedimiento.Parameters.AddWithValue("@Cantidad", registro.Cantidad);
             procedimiento.Parameters.AddWithValue("@Precio", registro.Precio);

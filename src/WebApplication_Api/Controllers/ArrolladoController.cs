@@ -23,21 +23,21 @@ namespace EltaTra.Controllers
         }
 
         //POST
-        public string Post([FromBody] Ingrediente ingrediente)
+        public string Post([FromBody] Arrollado arrollado)
         {
-            return IngredienteData.InsertaIngrediente(ingrediente);
+            return ArrolladoData.InsertaArrollado(arrollado);
         }
 
         //PUT
-        public string Put([FromBody] Ingrediente ingrediente)
+        public string Put([FromBody] Arrollado arrollado)
         {
-            return IngredienteData.ActualizaIngrediente(ingrediente);
+            return ArrolladoData.ActualizaArrollado(arrollado);
         }
 
         [HttpDelete]
-        public string EliminaIngrediente(Ingrediente ingrediente)
+        public string EliminaIngrediente(Arrollado arrollado)
         {
-            return IngredienteData.EliminaIngrediente(ingrediente);
+            return ArrolladoData.EliminaArrollado(arrollado);
         }
 
     }

@@ -48,7 +48,6 @@ namespace EltaTra.Data
             }
             finally
             {
-                conexion.cerrarConexion();
                 conn.Close();
             }
             return Mensaje;
@@ -165,7 +164,6 @@ namespace EltaTra.Data
             }
             finally
             {
-                conexion.cerrarConexion();
                 conn.Close();
             }
 
