@@ -344,4 +344,292 @@ BEGIN
   SELECT t.IdHandroll, t.Descripcion, t.Precio FROM Tab_Handroll t;
 END//
 
+-- Base -----------------------------------------------------------------------------------------------
+CREATE TABLE Tab_Base (
+  IdBase INT AUTO_INCREMENT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  CobroExtra BOOLEAN NOT NULL DEFAULT FALSE,
+  ValorExtra DECIMAL(10,2) NOT NULL DEFAULT 0,
+  CodigoBase INT NOT NULL DEFAULT 0
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_Base(IN modo CHAR(1), IN IdBase INT, IN Descripcion VARCHAR(100), IN CobroExtra BOOLEAN,
+  IN ValorExtra DECIMAL(10,2), IN CodigoBase INT, OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_Base (Descripcion, CobroExtra, ValorExtra, CodigoBase) VALUES (Descripcion, CobroExtra, ValorExtra, CodigoBase);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_Base t SET t.Descripcion = Descripcion, t.CobroExtra = CobroExtra, t.ValorExtra = ValorExtra,
+      t.CodigoBase = CodigoBase WHERE t.IdBase = IdBase;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_Base t WHERE t.IdBase = IdBase;
+    SET mensaje = 'Registro eliminado...';
+  END IF;
+END//
+
+CREATE PROCEDURE sp_iud_Tab_Base(IN IdBase INT, IN Descripcion VARCHAR(100))
+BEGIN
+  IF Descripcion = 'Delete' THEN
+    DELETE t FROM Tab_Base t WHERE t.IdBase = IdBase;
+  ELSE
+    INSERT INTO Tab_Base (IdBase, Descripcion) VALUES (IdBase, Descripcion) ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion);
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_Base(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdBase, t.Descripcion, t.CobroExtra, t.ValorExtra, t.CodigoBase FROM Tab_Base t WHERE vBuscar = '' OR t.IdBase = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_Base()
+BEGIN
+  SELECT t.IdBase, t.Descripcion, t.CobroExtra, t.ValorExtra, t.CodigoBase FROM Tab_Base t;
+END//
+
+-- Envoltura ------------------------------------------------------------------------------------------
+CREATE TABLE Tab_Envoltura (
+  IdEnvoltura INT AUTO_INCREMENT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  CobroExtra BOOLEAN NOT NULL DEFAULT FALSE,
+  ValorExtra DECIMAL(10,2) NOT NULL DEFAULT 0,
+  CodigoEnvoltura VARCHAR(20)
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_Envoltura(IN modo CHAR(1), IN IdEnvoltura INT, IN Descripcion VARCHAR(100), IN CobroExtra BOOLEAN,
+  IN ValorExtra DECIMAL(10,2), IN CodigoEnvoltura VARCHAR(20), OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_Envoltura (Descripcion, CobroExtra, ValorExtra, CodigoEnvoltura)
+      VALUES (Descripcion, CobroExtra, ValorExtra, CodigoEnvoltura);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_Envoltura t SET t.Descripcion = Descripcion, t.CobroExtra = CobroExtra, t.ValorExtra = ValorExtra,
+      t.CodigoEnvoltura = CodigoEnvoltura WHERE t.IdEnvoltura = IdEnvoltura;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_Envoltura t WHERE t.IdEnvoltura = IdEnvoltura;
+    SET mensaje = 'Registro eliminado...';
+  END IF;
+END//
+
+CREATE PROCEDURE sp_iud_Tab_Envoltura(IN IdEnvoltura INT, IN Descripcion VARCHAR(100))
+BEGIN
+  IF Descripcion = 'Delete' THEN
+    DELETE t FROM Tab_Envoltura t WHERE t.IdEnvoltura = IdEnvoltura;
+  ELSE
+    INSERT INTO Tab_Envoltura (IdEnvoltura, Descripcion) VALUES (IdEnvoltura, Descripcion)
+      ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion);
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_Envoltura(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdEnvoltura, t.Descripcion, t.CobroExtra, t.ValorExtra, t.CodigoEnvoltura FROM Tab_Envoltura t
+    WHERE vBuscar = '' OR t.IdEnvoltura = vBuscar;
+END//
+
+-- Ingrediente ----------------------------------------------------------------------------------------
+CREATE TABLE Tab_Ingrediente (
+  IdIngrediente INT AUTO_INCREMENT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL
+)//
+
+CREATE PROCEDURE sp_iud_Tab_Ingrediente(IN IdIngrediente INT, IN Descripcion VARCHAR(100))
+BEGIN
+  IF Descripcion = 'Delete' THEN
+    DELETE t FROM Tab_Ingrediente t WHERE t.IdIngrediente = IdIngrediente;
+  ELSE
+    INSERT INTO Tab_Ingrediente (IdIngrediente, Descripcion) VALUES (IdIngrediente, Descripcion)
+      ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion);
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_Ingrediente(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdIngrediente, t.Descripcion FROM Tab_Ingrediente t WHERE vBuscar = '' OR t.IdIngrediente = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_Ingrediente()
+BEGIN
+  SELECT t.IdIngrediente, t.Descripcion FROM Tab_Ingrediente t;
+END//
+
+-- BaseIngredientes -----------------------------------------------------------------------------------
+CREATE TABLE Tab_BaseIngredientes (
+  IdBaseIngrediente INT AUTO_INCREMENT PRIMARY KEY,
+  IdIngrediente INT NOT NULL,
+  DescripcionBase VARCHAR(100) NOT NULL,
+  IdBase INT NOT NULL,
+  IdUnidad INT NOT NULL,
+  Cantidad DECIMAL(10,2) NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_BaseIngredientes(IN modo CHAR(1), IN IdBaseIngrediente INT, IN IdIngrediente INT,
+  IN DescripcionBase VARCHAR(100), IN IdBase INT, IN IdUnidad INT, IN Cantidad DECIMAL(10,2), OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_BaseIngredientes (IdIngrediente, DescripcionBase, IdBase, IdUnidad, Cantidad)
+      VALUES (IdIngrediente, DescripcionBase, IdBase, IdUnidad, Cantidad);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_BaseIngredientes t SET t.IdIngrediente = IdIngrediente, t.DescripcionBase = DescripcionBase, t.IdBase = IdBase,
+      t.IdUnidad = IdUnidad, t.Cantidad = Cantidad WHERE t.IdBaseIngrediente = IdBaseIngrediente;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_BaseIngredientes t WHERE t.IdBaseIngrediente = IdBaseIngrediente;
+    SET mensaje = 'Registro eliminado...';
+  ELSEIF modo = 'C' THEN
+    SELECT t.IdIngrediente, t.DescripcionBase FROM Tab_BaseIngredientes t WHERE t.IdBase = IdBase;
+  END IF;
+END//
+
+CREATE PROCEDURE sp_iud_Tab_BaseIngrediente(IN IdBaseIngrediente INT, IN IdIngrediente INT, IN DescripcionBase VARCHAR(100),
+  IN IdBase INT, IN IdUnidad INT, IN Cantidad DECIMAL(10,2))
+BEGIN
+  IF DescripcionBase = 'Delete' THEN
+    DELETE t FROM Tab_BaseIngredientes t WHERE t.IdBaseIngrediente = IdBaseIngrediente;
+  ELSE
+    INSERT INTO Tab_BaseIngredientes (IdBaseIngrediente, IdIngrediente, DescripcionBase, IdBase, IdUnidad, Cantidad)
+      VALUES (IdBaseIngrediente, IdIngrediente, DescripcionBase, IdBase, IdUnidad, Cantidad)
+      ON DUPLICATE KEY UPDATE IdIngrediente = VALUES(IdIngrediente), DescripcionBase = VALUES(DescripcionBase),
+        IdBase = VALUES(IdBase), IdUnidad = VALUES(IdUnidad), Cantidad = VALUES(Cantidad);
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_BaseIngredientes(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdBaseIngrediente, t.IdIngrediente, t.DescripcionBase, t.IdBase, t.IdUnidad, t.Cantidad FROM Tab_BaseIngredientes t
+    WHERE vBuscar = '' OR t.IdBaseIngrediente = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_BaseIngredientes()
+BEGIN
+  SELECT t.IdBaseIngrediente, t.IdIngrediente, t.DescripcionBase, t.IdBase, t.IdUnidad, t.Cantidad FROM Tab_BaseIngredientes t;
+END//
+
+-- EnvolturaIngredientes ------------------------------------------------------------------------------
+CREATE TABLE Tab_EnvolturaIngredientes (
+  IdEnvolturaIngrediente INT AUTO_INCREMENT PRIMARY KEY,
+  IdIngrediente INT NOT NULL,
+  IdEnvoltura INT NOT NULL,
+  DescripcionEnvoltura VARCHAR(100) NOT NULL,
+  IdUnidad INT NOT NULL,
+  Cantidad DECIMAL(10,2) NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_EnvolturaIngredientes(IN modo CHAR(1), IN IdEnvolturaIngrediente INT, IN IdIngrediente INT,
+  IN DescripcionEnvoltura VARCHAR(100), IN IdEnvoltura INT, IN IdUnidad INT, IN cantidad DECIMAL(10,2), OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_EnvolturaIngredientes (IdIngrediente, IdEnvoltura, DescripcionEnvoltura, IdUnidad, Cantidad)
+      VALUES (IdIngrediente, IdEnvoltura, DescripcionEnvoltura, IdUnidad, cantidad);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_EnvolturaIngredientes t SET t.IdIngrediente = IdIngrediente, t.IdEnvoltura = IdEnvoltura,
+      t.DescripcionEnvoltura = DescripcionEnvoltura, t.IdUnidad = IdUnidad, t.Cantidad = cantidad
+      WHERE t.IdEnvolturaIngrediente = IdEnvolturaIngrediente;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_EnvolturaIngredientes t WHERE t.IdEnvolturaIngrediente = IdEnvolturaIngrediente;
+    SET mensaje = 'Registro eliminado...';
+  ELSEIF modo = 'C' THEN
+    SELECT t.IdIngrediente, t.DescripcionEnvoltura FROM Tab_EnvolturaIngredientes t WHERE t.IdEnvoltura = IdEnvoltura;
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_EnvolturaIngredientes(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdEnvolturaIngrediente, t.IdIngrediente, t.IdEnvoltura, t.DescripcionEnvoltura, t.IdUnidad, t.Cantidad
+    FROM Tab_EnvolturaIngredientes t WHERE vBuscar = '' OR t.IdEnvolturaIngrediente = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_EnvolturaIngredientes()
+BEGIN
+  SELECT t.IdEnvolturaIngrediente, t.IdIngrediente, t.IdEnvoltura, t.DescripcionEnvoltura, t.IdUnidad, t.Cantidad
+    FROM Tab_EnvolturaIngredientes t;
+END//
+
+-- HandrollIngredientes -------------------------------------------------------------------------------
+CREATE TABLE Tab_HandrollIngredientes (
+  IdHandrollIngrediente INT AUTO_INCREMENT PRIMARY KEY,
+  IdIngrediente INT NOT NULL,
+  IdHandroll INT NOT NULL,
+  DescripcionHandroll VARCHAR(100) NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_HandrollIngredientes(IN modo CHAR(1), IN IdHandrollIngrediente INT, IN IdIngrediente INT,
+  IN DescripcionHandroll VARCHAR(100), IN IdHandroll INT, OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_HandrollIngredientes (IdIngrediente, IdHandroll, DescripcionHandroll)
+      VALUES (IdIngrediente, IdHandroll, DescripcionHandroll);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_HandrollIngredientes t SET t.IdIngrediente = IdIngrediente, t.IdHandroll = IdHandroll,
+      t.DescripcionHandroll = DescripcionHandroll WHERE t.IdHandrollIngrediente = IdHandrollIngrediente;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_HandrollIngredientes t WHERE t.IdHandrollIngrediente = IdHandrollIngrediente;
+    SET mensaje = 'Registro eliminado...';
+  ELSEIF modo = 'C' THEN
+    SELECT t.IdHandroll, t.DescripcionHandroll FROM Tab_HandrollIngredientes t WHERE t.IdHandroll = IdHandroll;
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_HandrollIngredientes(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdHandrollIngrediente, t.IdIngrediente, t.IdHandroll, t.DescripcionHandroll FROM Tab_HandrollIngredientes t
+    WHERE vBuscar = '' OR t.IdHandrollIngrediente = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_HandrollIngredientes()
+BEGIN
+  SELECT t.IdHandrollIngrediente, t.IdIngrediente, t.IdHandroll, t.DescripcionHandroll FROM Tab_HandrollIngredientes t;
+END//
+
+-- InventarioIngredientes -----------------------------------------------------------------------------
+CREATE TABLE Tab_InventarioIngredientes (
+  codInventario INT AUTO_INCREMENT PRIMARY KEY,
+  idProveedor INT NOT NULL,
+  idIngrediente INT NOT NULL,
+  iCodUnidad INT NOT NULL,
+  costoUnitario INT NOT NULL,
+  cantidad DECIMAL(10,2) NOT NULL,
+  valorEnInventario INT NOT NULL,
+  dFechaInventario DATETIME NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_InventarioIngredientes(IN modo CHAR(1), IN codInventario INT, IN idProveedor INT, IN idIngrediente INT,
+  IN iCodUnidad INT, IN costoUnitario INT, IN cantidad DECIMAL(10,2), IN valorEnInventario INT, IN dFechaInventario DATETIME,
+  OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_InventarioIngredientes (idProveedor, idIngrediente, iCodUnidad, costoUnitario, cantidad, valorEnInventario,
+      dFechaInventario) VALUES (idProveedor, idIngrediente, iCodUnidad, costoUnitario, cantidad, valorEnInventario, dFechaInventario);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_InventarioIngredientes t SET t.idProveedor = idProveedor, t.idIngrediente = idIngrediente, t.iCodUnidad = iCodUnidad,
+      t.costoUnitario = costoUnitario, t.cantidad = cantidad, t.valorEnInventario = valorEnInventario,
+      t.dFechaInventario = dFechaInventario WHERE t.codInventario = codInventario;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_InventarioIngredientes t WHERE t.codInventario = codInventario;
+    SET mensaje = 'Registro eliminado...';
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_InventarioIngredientes(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.codInventario, t.idProveedor, t.idIngrediente, t.iCodUnidad, t.costoUnitario, t.cantidad, t.valorEnInventario,
+    t.dFechaInventario FROM Tab_InventarioIngredientes t WHERE vBuscar = '' OR t.codInventario = vBuscar;
+END//
+
+CREATE PROCEDURE sp_b_Tab_InventarioxIngrediente(IN idIngrediente INT)
+BEGIN
+  SELECT t.codInventario, t.idProveedor, t.idIngrediente, t.iCodUnidad, t.costoUnitario, t.cantidad, t.valorEnInventario,
+    t.dFechaInventario FROM Tab_InventarioIngredientes t WHERE t.idIngrediente = idIngrediente;
+END//
+
 DELIMITER ;

@@ -88,6 +88,7 @@ namespace EltaTra.Data
             cmd.Parameters.AddWithValue("@Descripcion", "Delete");
             cmd.Parameters.AddWithValue("@CobroExtra", registro.CobroExtra);
             cmd.Parameters.AddWithValue("@ValorExtra", registro.ValorExtra);
+            cmd.Parameters.AddWithValue("@CodigoEnvoltura", registro.CodigoEnvoltura);
             cmd.Parameters.Add("@mensaje", SqlDbType.VarChar, 50);
             cmd.Parameters["@mensaje"].Direction = ParameterDirection.Output;
 

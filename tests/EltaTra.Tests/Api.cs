@@ -28,6 +28,11 @@ namespace EltaTra.Tests
             return text + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        internal static int Number()
+        {
+            return new Random(Guid.NewGuid().GetHashCode()).Next(1, int.MaxValue);
+        }
+
         internal static async Task<string> Write(HttpMethod method, string path, object body)
         {
             var request = new HttpRequestMessage(method, path)

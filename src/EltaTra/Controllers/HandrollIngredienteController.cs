@@ -10,7 +10,7 @@ namespace EltaTra.Controllers
     {
         public List<HandrollIngrediente> Get()
         {
-            return HandrollIngredienteData.ListaHandrollIngredientes(null);
+            return HandrollIngredienteData.ListaRellenoIngredientes();
         }
 
         public List<HandrollIngrediente> Get(int id)

@@ -29,9 +29,9 @@ namespace EltaTra.Controllers
         }
 
         [HttpDelete]
-        public string EliminaEnvoltura(Envoltura registro)
+        public string EliminaEnvoltura(InventarioIngrediente registro)
         {
-            return EnvolturaData.EliminaEnvoltura(registro);
+            return InventarioIngredienteData.EliminaInventarioIngrediente(registro);
         }
     }
 }

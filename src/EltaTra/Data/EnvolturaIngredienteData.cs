@@ -59,12 +59,15 @@ namespace EltaTra.Data
             SqlConnection cnn = conn.abrirConexion(Servidor, BaseDatos);
             SqlCommand com = new SqlCommand("sp_iudc_Tab_EnvolturaIngredientes", cnn);
             com.CommandType = CommandType.StoredProcedure;
+            com.Parameters.AddWithValue("@modo", "U");
             com.Parameters.AddWithValue("@IdEnvolturaIngrediente", registro.IdEnvolturaIngrediente);
             com.Parameters.AddWithValue("@IdIngrediente", registro.IdIngrediente);
             com.Parameters.AddWithValue("@DescripcionEnvoltura", registro.DescripcionEnvoltura);
             com.Parameters.AddWithValue("@IdEnvoltura", registro.IdEnvoltura);
             com.Parameters.AddWithValue("@IdUnidad", registro.IdUnidad);
             com.Parameters.AddWithValue("@cantidad", registro.Cantidad);
+            com.Parameters.Add("@mensaje", SqlDbType.VarChar, 50);
+            com.Parameters["@mensaje"].Direction = ParameterDirection.Output;
 
             try
             {
