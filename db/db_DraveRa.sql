@@ -632,4 +632,101 @@ BEGIN
     t.dFechaInventario FROM Tab_InventarioIngredientes t WHERE t.idIngrediente = idIngrediente;
 END//
 
+-- Pedido ---------------------------------------------------------------------------------------------
+CREATE TABLE Tab_Pedido (
+  IdPedido INT AUTO_INCREMENT PRIMARY KEY,
+  FechaPedido DATETIME NOT NULL,
+  TotalPedido INT NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_Pedido(IN modo CHAR(1), IN IdPedido INT, IN FechaPedido DATETIME, IN TotalPedido INT,
+  OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_Pedido (FechaPedido, TotalPedido) VALUES (FechaPedido, TotalPedido);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_Pedido t SET t.FechaPedido = FechaPedido, t.TotalPedido = TotalPedido WHERE t.IdPedido = IdPedido;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_Pedido t WHERE t.IdPedido = IdPedido;
+    SET mensaje = 'Registro eliminado...';
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_Pedido(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdPedido, t.FechaPedido, t.TotalPedido FROM Tab_Pedido t WHERE vBuscar = '' OR t.IdPedido = vBuscar;
+END//
+
+-- DetallePedido --------------------------------------------------------------------------------------
+CREATE TABLE Tab_DetallePedido (
+  IdDetallePedido INT AUTO_INCREMENT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  Cantidad VARCHAR(50) NOT NULL,
+  Total INT NOT NULL,
+  idPedido INT NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_DetallePedido(IN modo CHAR(1), IN IdDetallePedido INT, IN Descripcion VARCHAR(100),
+  IN Cantidad VARCHAR(50), IN Total INT, IN idPedido INT, OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_DetallePedido (Descripcion, Cantidad, Total, idPedido) VALUES (Descripcion, Cantidad, Total, idPedido);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_DetallePedido t SET t.Descripcion = Descripcion, t.Cantidad = Cantidad, t.Total = Total, t.idPedido = idPedido
+      WHERE t.IdDetallePedido = IdDetallePedido;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_DetallePedido t WHERE t.IdDetallePedido = IdDetallePedido;
+    SET mensaje = 'Registro eliminado...';
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_DetallePedido(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdDetallePedido, t.Descripcion, t.Cantidad, t.Total, t.idPedido FROM Tab_DetallePedido t
+    WHERE vBuscar = '' OR t.IdDetallePedido = vBuscar;
+END//
+
+-- Usuarios -------------------------------------------------------------------------------------------
+CREATE TABLE Tab_Usuarios (
+  IdUsuario INT AUTO_INCREMENT PRIMARY KEY,
+  NombreUsuario VARCHAR(100) NOT NULL,
+  PassUsuario VARCHAR(100) NOT NULL,
+  UsuarioActivo BOOLEAN NOT NULL,
+  IdRol INT NOT NULL
+)//
+
+CREATE PROCEDURE sp_iudc_Tab_Usuarios(IN modo CHAR(1), IN IdUsuario INT, IN NombreUsuario VARCHAR(100), IN PassUsuario VARCHAR(100),
+  IN UsuarioActivo BOOLEAN, IN IdRol INT, OUT mensaje VARCHAR(50))
+BEGIN
+  IF modo = 'I' THEN
+    INSERT INTO Tab_Usuarios (NombreUsuario, PassUsuario, UsuarioActivo, IdRol) VALUES (NombreUsuario, PassUsuario, UsuarioActivo, IdRol);
+    SET mensaje = 'Registro ingresado correctamente...';
+  ELSEIF modo = 'U' THEN
+    UPDATE Tab_Usuarios t SET t.NombreUsuario = NombreUsuario, t.PassUsuario = PassUsuario, t.UsuarioActivo = UsuarioActivo,
+      t.IdRol = IdRol WHERE t.IdUsuario = IdUsuario;
+    SET mensaje = 'Registro actualizado correctamente...';
+  ELSEIF modo = 'D' THEN
+    DELETE t FROM Tab_Usuarios t WHERE t.IdUsuario = IdUsuario;
+    SET mensaje = 'Registro eliminado...';
+  ELSEIF modo = 'C' THEN
+    SELECT t.IdUsuario, t.NombreUsuario, t.PassUsuario, t.UsuarioActivo, t.IdRol FROM Tab_Usuarios t
+      WHERE t.NombreUsuario = NombreUsuario AND BINARY t.PassUsuario = PassUsuario;
+  END IF;
+END//
+
+CREATE PROCEDURE sp_b_Tab_Usuarios(IN cCampo VARCHAR(10), IN vBuscar VARCHAR(50))
+BEGIN
+  SELECT t.IdUsuario, t.NombreUsuario, t.PassUsuario, t.UsuarioActivo, t.IdRol FROM Tab_Usuarios t
+    WHERE vBuscar = '' OR t.IdUsuario = vBuscar;
+END//
+
+CREATE PROCEDURE sp_c_Tab_Usuarios()
+BEGIN
+  SELECT t.IdUsuario, t.NombreUsuario, t.PassUsuario, t.UsuarioActivo, t.IdRol FROM Tab_Usuarios t;
+END//
+
 DELIMITER ;

@@ -134,8 +134,8 @@ namespace EltaTra.Data
                         idDetallePedido = (int)sqlReadEmpleado["idDetallePedido"],
                         Descripcion = Convert.ToString(sqlReadEmpleado["Descripcion"]).Trim(),
                         Cantidad = Convert.ToString(sqlReadEmpleado["Cantidad"]).Trim(),
-                        Total = (int)sqlReadEmpleado["Precio"],
-                        idPedido = (int)sqlReadEmpleado["Cantidad"],
+                        Total = (int)sqlReadEmpleado["Total"],
+                        idPedido = (int)sqlReadEmpleado["idPedido"],
 
                     };
                     lista.Add(registro);

@@ -22,6 +22,8 @@ namespace EltaTra.Tests
         [InlineData("baseingrediente", "IdBaseIngrediente", "DescripcionBase", "{IdIngrediente: 1, IdBase: 1, IdUnidad: 1, Cantidad: 2.5}")]
         [InlineData("envolturaingrediente", "IdEnvolturaIngrediente", "DescripcionEnvoltura", "{IdIngrediente: 1, IdEnvoltura: 1, IdUnidad: 1, Cantidad: 0.5}")]
         [InlineData("handrollingrediente", "IdHandrollIngrediente", "DescripcionHandroll", "{IdIngrediente: 1, IdHandroll: 1}")]
+        [InlineData("detallepedido", "idDetallePedido", "Descripcion", "{Cantidad: '2 unidades', Total: 7000, idPedido: 1}")]
+        [InlineData("usuario", "IdUsuario", "NombreUsuario", "{PassUsuario: 'clave', UsuarioActivo: true, IdRol: 2}")]
         public async Task Resource_answers_the_five_calls(string resource, string id, string field, string fields)
         {
             JObject Record()
@@ -42,6 +44,13 @@ namespace EltaTra.Tests
                 ["cantidad"] = 12.5, ["valorEnInventario"] = Api.Number()
             };
             await Api.Crud("inventarioingrediente", "codigoInventario", "valorEnInventario", Api.Number(), Record(), Record());
+        }
+
+        [Fact]
+        public async Task Pedido_answers_the_five_calls()
+        {
+            JObject Record() => new JObject { ["fechaPedido"] = "2026-12-10T13:30:00", ["totalPedido"] = Api.Number() };
+            await Api.Crud("pedido", "idPedido", "totalPedido", Api.Number(), Record(), Record());
         }
     }
 }

@@ -48,7 +48,7 @@ namespace EltaTra.Data
             string cMensaje;
             Conexion conexion = new Conexion();
             SqlConnection miConexion = conexion.abrirConexion(Servidor, BaseDatos);
-            SqlCommand sqlComando = new SqlCommand("sp_iudc_Tab_Pedidos", miConexion);
+            SqlCommand sqlComando = new SqlCommand("sp_iudc_Tab_Pedido", miConexion);
             sqlComando.CommandType = CommandType.StoredProcedure;
 
             sqlComando.Parameters.AddWithValue("@modo", "U");
@@ -126,7 +126,7 @@ namespace EltaTra.Data
                     {
                         idPedido = (int)registros["idPedido"],
                         fechaPedido = Convert.ToDateTime(registros["fechaPedido"]),
-                        totalPedido = (int)registros["precioUnitario"]
+                        totalPedido = (int)registros["TotalPedido"]
                     };
                     //Se agrega el registo del mapeo a una lista
                     listaPedidos.Add(pedido);
