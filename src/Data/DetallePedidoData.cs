@@ -143,7 +143,7 @@ namespace EltaTra.Data
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {
@@ -184,7 +184,7 @@ namespace EltaTra.Data
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {

@@ -143,7 +143,7 @@ namespace EltaTra.Data
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {
@@ -182,11 +182,11 @@ namespace EltaTra.Data
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {

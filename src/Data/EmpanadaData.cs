@@ -142,11 +142,11 @@ namespace EltaTra.Data
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {
@@ -185,11 +185,11 @@ namespace EltaTra.Data
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {

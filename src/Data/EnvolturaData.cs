@@ -137,11 +137,11 @@ namespace EltaTra.Data
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {
@@ -179,11 +179,11 @@ namespace EltaTra.Data
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                throw;
             }
             catch (Exception ex)
             {
-                var error = ex.ToString();
+                throw;
             }
             finally
             {

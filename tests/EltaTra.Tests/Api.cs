@@ -8,6 +8,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EltaTra.Tests
 {
     // The service as its host joins it: WebApiConfig.Register on Web API's in-memory server, against MariaDB.

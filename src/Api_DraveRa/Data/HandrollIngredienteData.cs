@@ -143,11 +143,11 @@ namespace EltaTra.Data
 			}
 			catch (SqlException ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			catch (Exception error)
 			{
-				error.ToString();
+				throw;
 			}
 			finally
 			{
@@ -187,11 +187,11 @@ namespace EltaTra.Data
 			}
 			catch (SqlException ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			catch (Exception error)
 			{
-				error.ToString();
+				throw;
 			}
 			finally
 			{
@@ -239,11 +239,11 @@ namespace EltaTra.Data
 			}
 			catch (SqlException ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			catch (Exception error)
 			{
-				error.ToString();
+				throw;
 			}
 			finally
 			{

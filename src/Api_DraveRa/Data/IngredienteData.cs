@@ -121,11 +121,11 @@ namespace EltaTra.Data
 			}
 			catch (SqlException ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			catch (Exception error)
 			{
-				error.ToString();
+				throw;
 			}
 			finally
 			{
@@ -164,11 +164,11 @@ namespace EltaTra.Data
 			}
 			catch (SqlException ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			catch (Exception error)
 			{
-				error.ToString();
+				throw;
 			}
 			finally
 			{

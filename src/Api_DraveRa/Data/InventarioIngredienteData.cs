@@ -153,7 +153,7 @@ namespace EltaTra.Data
 			}
 			catch (Exception ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			finally
 			{
@@ -195,7 +195,7 @@ namespace EltaTra.Data
 			}
 			catch (Exception ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			finally
 			{

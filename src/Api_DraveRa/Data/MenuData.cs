@@ -135,7 +135,7 @@ namespace EltaTra.Data
 			}
 			catch (Exception ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			finally
 			{
@@ -174,7 +174,7 @@ namespace EltaTra.Data
 			}
 			catch (Exception ex)
 			{
-				ex.ToString();
+				throw;
 			}
 			finally
 			{

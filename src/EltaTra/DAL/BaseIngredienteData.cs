@@ -144,7 +144,7 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -183,7 +183,7 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -231,7 +231,7 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {

@@ -143,11 +143,11 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -188,11 +188,11 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {

@@ -20,7 +20,7 @@ namespace EltaTra.Data
             }
             catch (SqlException Excepcion)
             {
-                Excepcion.ToString();
+                throw;
             }
 
             return conexionSql;

@@ -132,11 +132,11 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -176,11 +176,11 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {

@@ -156,7 +156,7 @@ namespace EltaTra.Data
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -245,7 +245,7 @@ namespace EltaTra.Data
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                throw;
             }
             finally
             {

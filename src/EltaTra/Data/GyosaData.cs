@@ -151,11 +151,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -196,11 +196,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {

@@ -141,11 +141,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -184,11 +184,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {

@@ -134,11 +134,11 @@ namespace EltaTra.Data
             }
             catch (SqlException error)
             {
-                error.ToString();
+                throw;
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -177,7 +177,7 @@ namespace EltaTra.Data
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {

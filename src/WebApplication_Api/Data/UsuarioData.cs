@@ -51,7 +51,7 @@ namespace EltaTra.Data
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace EltaTra.Data
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {
@@ -162,7 +162,7 @@ namespace EltaTra.Data
             }
             catch (Exception error)
             {
-                error.ToString();
+                throw;
             }
             finally
             {

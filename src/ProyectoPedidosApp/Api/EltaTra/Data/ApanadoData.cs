@@ -156,11 +156,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -205,11 +205,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {

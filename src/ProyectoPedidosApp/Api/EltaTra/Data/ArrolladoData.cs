@@ -153,11 +153,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -199,11 +199,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {

@@ -147,7 +147,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
@@ -186,11 +186,11 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                e.ToString();
+                throw;
             }
             catch (Exception e)
             {
-                e.ToString();
+                throw;
             }
             finally
             {
