@@ -3,7 +3,7 @@
 # bash run.sh start  the same install and database, then serves the API at http://127.0.0.1:8080/api/...
 set -euo pipefail
 cd "$(dirname "$0")"
-web=$PWD/src/ProyectoPedidosApp/Api/EltaTra
+web=$PWD/src/EltaTra
 export DEBIAN_FRONTEND=noninteractive
 if ! dpkg -s mono-devel mariadb-server mono-fastcgi-server4 nginx-light >/dev/null 2>&1; then
   apt-get update -qq
