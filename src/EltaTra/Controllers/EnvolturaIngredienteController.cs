@@ -14,7 +14,7 @@ namespace EltaTra.Controllers
         //=========================================================
         public List<EnvolturaIngrediente> Get()
         {
-            return EnvolturaIngredienteData.ListaRellenoIngredientes();
+            return EnvolturaIngredienteData.ListaEnvolturaIngredientes();
         }
         //GET
         public List<EnvolturaIngrediente> Get(int id)

@@ -130,15 +130,15 @@ namespace EltaTra.Data
 
                 while (registros.Read())
                 {
-                    Bebestible bevestible = new Bebestible();
+                    Bebestible bebestible = new Bebestible();
 
-                    bevestible.IdBebestible = ((int)registros["IdBebestible"]);
-                    bevestible.DescripcionBebestible = Convert.ToString(registros["DescripcionBebestible"]).Trim();
-                    bevestible.PrecioUnitario = ((int)registros["PrecioUnitario"]);
-                    bevestible.Precio = ((int)registros["Precio"]);
-                    bevestible.Cantidad = ((int)registros["Cantidad"]);
+                    bebestible.IdBebestible = ((int)registros["IdBebestible"]);
+                    bebestible.DescripcionBebestible = Convert.ToString(registros["DescripcionBebestible"]).Trim();
+                    bebestible.PrecioUnitario = ((int)registros["PrecioUnitario"]);
+                    bebestible.Precio = ((int)registros["Precio"]);
+                    bebestible.Cantidad = ((int)registros["Cantidad"]);
 
-                    listaRegistros.Add(bevestible);
+                    listaRegistros.Add(bebestible);
                 }
             }
             catch (SqlException error)
@@ -173,15 +173,15 @@ namespace EltaTra.Data
                     {
                         while (registros.Read())
                         {
-                            Bebestible bevestible = new Bebestible();
+                            Bebestible bebestible = new Bebestible();
 
-                            bevestible.IdBebestible = registros.GetInt32(0);
-                            bevestible.DescripcionBebestible = registros.GetString(1).ToUpper();
-                            bevestible.PrecioUnitario = registros.GetInt32(2);
-                            bevestible.Precio = registros.GetInt32(3);
-                            bevestible.Cantidad = registros.GetInt32(4);
+                            bebestible.IdBebestible = registros.GetInt32(0);
+                            bebestible.DescripcionBebestible = registros.GetString(1).ToUpper();
+                            bebestible.PrecioUnitario = registros.GetInt32(2);
+                            bebestible.Precio = registros.GetInt32(3);
+                            bebestible.Cantidad = registros.GetInt32(4);
 
-                            listaRegistros.Add(bevestible);
+                            listaRegistros.Add(bebestible);
                         }
                     }
                 }

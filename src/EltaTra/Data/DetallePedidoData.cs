@@ -126,16 +126,16 @@ namespace EltaTra.Data
 
             try
             {
-                SqlDataReader sqlReadEmpleado = cmd.ExecuteReader();
-                while (sqlReadEmpleado.Read())
+                SqlDataReader sqlReadDetallePedido = cmd.ExecuteReader();
+                while (sqlReadDetallePedido.Read())
                 {
                     DetallePedido registro = new DetallePedido()
                     {
-                        idDetallePedido = (int)sqlReadEmpleado["idDetallePedido"],
-                        Descripcion = Convert.ToString(sqlReadEmpleado["Descripcion"]).Trim(),
-                        Cantidad = Convert.ToString(sqlReadEmpleado["Cantidad"]).Trim(),
-                        Total = (int)sqlReadEmpleado["Total"],
-                        idPedido = (int)sqlReadEmpleado["idPedido"],
+                        idDetallePedido = (int)sqlReadDetallePedido["idDetallePedido"],
+                        Descripcion = Convert.ToString(sqlReadDetallePedido["Descripcion"]).Trim(),
+                        Cantidad = Convert.ToString(sqlReadDetallePedido["Cantidad"]).Trim(),
+                        Total = (int)sqlReadDetallePedido["Total"],
+                        idPedido = (int)sqlReadDetallePedido["idPedido"],
 
                     };
                     lista.Add(registro);
@@ -164,19 +164,19 @@ namespace EltaTra.Data
             cmd.Parameters.AddWithValue("@vBuscar", "");
             try
             {
-                SqlDataReader sqlReadGenero = cmd.ExecuteReader();
-                if (sqlReadGenero.HasRows)
+                SqlDataReader sqlReadDetallePedido = cmd.ExecuteReader();
+                if (sqlReadDetallePedido.HasRows)
                 {
 
-                    while (sqlReadGenero.Read())
+                    while (sqlReadDetallePedido.Read())
                     {
                         DetallePedido registro = new DetallePedido()
                         {
-                            idDetallePedido = sqlReadGenero.GetInt32(0),
-                            Descripcion = sqlReadGenero.GetString(1).ToUpper(),
-                            Cantidad = sqlReadGenero.GetString(2).ToUpper(),
-                            Total = sqlReadGenero.GetInt32(3),
-                            idPedido = sqlReadGenero.GetInt32(4)
+                            idDetallePedido = sqlReadDetallePedido.GetInt32(0),
+                            Descripcion = sqlReadDetallePedido.GetString(1).ToUpper(),
+                            Cantidad = sqlReadDetallePedido.GetString(2).ToUpper(),
+                            Total = sqlReadDetallePedido.GetInt32(3),
+                            idPedido = sqlReadDetallePedido.GetInt32(4)
                         };
                         lista.Add(registro);
                     }

@@ -126,16 +126,16 @@ namespace EltaTra.Data
 
             try
             {
-                SqlDataReader sqlReadEmpleado = cmd.ExecuteReader();
-                while (sqlReadEmpleado.Read())
+                SqlDataReader sqlReadDulce = cmd.ExecuteReader();
+                while (sqlReadDulce.Read())
                 {
                     Dulce registro = new Dulce()
                     {
-                        IdDulce = (int)sqlReadEmpleado["IdDulce"],
-                        DescripcionDulce = Convert.ToString(sqlReadEmpleado["DescripcionDulce"]).Trim(),
-                        PrecioUnitario = (int)sqlReadEmpleado["PrecioUnitario"],
-                        Precio = (int)sqlReadEmpleado["Precio"],
-                        Cantidad = (int)sqlReadEmpleado["Cantidad"],
+                        IdDulce = (int)sqlReadDulce["IdDulce"],
+                        DescripcionDulce = Convert.ToString(sqlReadDulce["DescripcionDulce"]).Trim(),
+                        PrecioUnitario = (int)sqlReadDulce["PrecioUnitario"],
+                        Precio = (int)sqlReadDulce["Precio"],
+                        Cantidad = (int)sqlReadDulce["Cantidad"],
                         
                     };
                     lista.Add(registro);
@@ -162,19 +162,19 @@ namespace EltaTra.Data
             cmd.CommandType = CommandType.StoredProcedure;
             try
             {
-                SqlDataReader sqlReadGenero = cmd.ExecuteReader();
-                if (sqlReadGenero.HasRows)
+                SqlDataReader sqlReadDulce = cmd.ExecuteReader();
+                if (sqlReadDulce.HasRows)
                 {
 
-                    while (sqlReadGenero.Read())
+                    while (sqlReadDulce.Read())
                     {
                         Dulce registro = new Dulce()
                         {
-                            IdDulce = sqlReadGenero.GetInt32(0),
-                            DescripcionDulce = sqlReadGenero.GetString(1).ToUpper(),
-                            PrecioUnitario = sqlReadGenero.GetInt32(2),
-                            Precio = sqlReadGenero.GetInt32(3),
-                            Cantidad = sqlReadGenero.GetInt32(4),
+                            IdDulce = sqlReadDulce.GetInt32(0),
+                            DescripcionDulce = sqlReadDulce.GetString(1).ToUpper(),
+                            PrecioUnitario = sqlReadDulce.GetInt32(2),
+                            Precio = sqlReadDulce.GetInt32(3),
+                            Cantidad = sqlReadDulce.GetInt32(4),
                         };
                         lista.Add(registro);
                     }

@@ -125,16 +125,16 @@ namespace EltaTra.Data
 
             try
             {
-                SqlDataReader sqlReadEmpleado = cmd.ExecuteReader();
-                while (sqlReadEmpleado.Read())
+                SqlDataReader sqlReadEmpanada = cmd.ExecuteReader();
+                while (sqlReadEmpanada.Read())
                 {
                     Empanada registros = new Empanada()
                     {
-                        IdEmpanada = (int)sqlReadEmpleado["IdEmpanada"],
-                        DescripcionEmpanada = Convert.ToString(sqlReadEmpleado["DescripcionEmpanada"]).Trim(),
-                        PrecioUnitario = (int)sqlReadEmpleado["PrecioUnitario"],
-                        Precio = (int)sqlReadEmpleado["Precio"],
-                        Cantidad = (int)sqlReadEmpleado["Cantidad"],
+                        IdEmpanada = (int)sqlReadEmpanada["IdEmpanada"],
+                        DescripcionEmpanada = Convert.ToString(sqlReadEmpanada["DescripcionEmpanada"]).Trim(),
+                        PrecioUnitario = (int)sqlReadEmpanada["PrecioUnitario"],
+                        Precio = (int)sqlReadEmpanada["Precio"],
+                        Cantidad = (int)sqlReadEmpanada["Cantidad"],
 
                     };
                     lista.Add(registros);
@@ -165,19 +165,19 @@ namespace EltaTra.Data
             cmd.CommandType = CommandType.StoredProcedure;
             try
             {
-                SqlDataReader sqlReadGenero = cmd.ExecuteReader();
-                if (sqlReadGenero.HasRows)
+                SqlDataReader sqlReadEmpanada = cmd.ExecuteReader();
+                if (sqlReadEmpanada.HasRows)
                 {
 
-                    while (sqlReadGenero.Read())
+                    while (sqlReadEmpanada.Read())
                     {
                         Empanada registro = new Empanada()
                         {
-                            IdEmpanada= sqlReadGenero.GetInt32(0),
-                            DescripcionEmpanada = sqlReadGenero.GetString(1).ToUpper(),
-                            PrecioUnitario = sqlReadGenero.GetInt32(2),
-                            Precio = sqlReadGenero.GetInt32(3),
-                            Cantidad = sqlReadGenero.GetInt32(4)
+                            IdEmpanada= sqlReadEmpanada.GetInt32(0),
+                            DescripcionEmpanada = sqlReadEmpanada.GetString(1).ToUpper(),
+                            PrecioUnitario = sqlReadEmpanada.GetInt32(2),
+                            Precio = sqlReadEmpanada.GetInt32(3),
+                            Cantidad = sqlReadEmpanada.GetInt32(4)
                         };
                         lista.Add(registro);
                     }

@@ -121,16 +121,16 @@ namespace EltaTra.Data
 
             try
             {
-                SqlDataReader sqlReadEmpleado = cmd.ExecuteReader();
-                while (sqlReadEmpleado.Read())
+                SqlDataReader sqlReadEnvoltura = cmd.ExecuteReader();
+                while (sqlReadEnvoltura.Read())
                 {
                     Envoltura registros = new Envoltura()
                     {
-                        IdEnvoltura = (int)sqlReadEmpleado["IdEnvoltura"],
-                        Descripcion = Convert.ToString(sqlReadEmpleado["Descripcion"]).Trim(),
-                        CobroExtra = (bool)sqlReadEmpleado["CobroExtra"],
-                        ValorExtra = (decimal)sqlReadEmpleado["ValorExtra"],
-                        CodigoEnvoltura = Convert.ToString(sqlReadEmpleado["CodigoEnvoltura"])
+                        IdEnvoltura = (int)sqlReadEnvoltura["IdEnvoltura"],
+                        Descripcion = Convert.ToString(sqlReadEnvoltura["Descripcion"]).Trim(),
+                        CobroExtra = (bool)sqlReadEnvoltura["CobroExtra"],
+                        ValorExtra = (decimal)sqlReadEnvoltura["ValorExtra"],
+                        CodigoEnvoltura = Convert.ToString(sqlReadEnvoltura["CodigoEnvoltura"])
                     };
                     lista.Add(registros);
                 }
@@ -162,17 +162,17 @@ namespace EltaTra.Data
             cmd.Parameters.AddWithValue("@vBuscar", registro);
             try
             {
-                SqlDataReader sqlReadGenero = cmd.ExecuteReader();
-                while (sqlReadGenero.Read())
+                SqlDataReader sqlReadEnvoltura = cmd.ExecuteReader();
+                while (sqlReadEnvoltura.Read())
                 {
 
                         Envoltura registros = new Envoltura()
                         {
-                            IdEnvoltura = (int)sqlReadGenero["IdEnvoltura"],
-                            Descripcion = Convert.ToString(sqlReadGenero["Descripcion"]).Trim(),
-                            CobroExtra = (bool)sqlReadGenero["CobroExtra"],
-                            ValorExtra = (decimal)sqlReadGenero["ValorExtra"],
-                            CodigoEnvoltura = Convert.ToString(sqlReadGenero["CodigoEnvoltura"])
+                            IdEnvoltura = (int)sqlReadEnvoltura["IdEnvoltura"],
+                            Descripcion = Convert.ToString(sqlReadEnvoltura["Descripcion"]).Trim(),
+                            CobroExtra = (bool)sqlReadEnvoltura["CobroExtra"],
+                            ValorExtra = (decimal)sqlReadEnvoltura["ValorExtra"],
+                            CodigoEnvoltura = Convert.ToString(sqlReadEnvoltura["CodigoEnvoltura"])
                         };
                         lista.Add(registros);
                 }

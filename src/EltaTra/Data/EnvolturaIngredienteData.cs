@@ -166,7 +166,7 @@ namespace EltaTra.Data
         }
 
         // Metodo para listar todos los registro en especifico
-        public static List<EnvolturaIngrediente> ListaRellenoIngredientes()
+        public static List<EnvolturaIngrediente> ListaEnvolturaIngredientes()
         {
             List<EnvolturaIngrediente> resultado = new List<EnvolturaIngrediente>();
             // lista EnvolturaIngrediente con los registros actuales.
@@ -210,8 +210,8 @@ namespace EltaTra.Data
         {
 
             List<EnvolturaIngrediente> ListadoIngredientes = new List<EnvolturaIngrediente>();
-            Conexion Qry = new Conexion();
-            SqlConnection cnn = Qry.abrirConexion(Servidor, BaseDatos);
+            Conexion conn = new Conexion();
+            SqlConnection cnn = conn.abrirConexion(Servidor, BaseDatos);
             // Ejecutamos la consulta y recuperamos en el datareader
             SqlCommand com = new SqlCommand("sp_iudc_Tab_EnvolturaIngredientes", cnn);
             com.CommandType = CommandType.StoredProcedure;
@@ -227,16 +227,16 @@ namespace EltaTra.Data
 
             try
             {
-                SqlDataReader sentencia = com.ExecuteReader();
-                if (sentencia.HasRows)
+                SqlDataReader dr = com.ExecuteReader();
+                if (dr.HasRows)
                 {
 
-                    while (sentencia.Read())
+                    while (dr.Read())
                     {
                         EnvolturaIngrediente registro = new EnvolturaIngrediente
                         {
-                            IdIngrediente = (int)sentencia["IdIngrediente"],
-                            DescripcionEnvoltura = (string)sentencia["DescripcionEnvoltura"]
+                            IdIngrediente = (int)dr["IdIngrediente"],
+                            DescripcionEnvoltura = (string)dr["DescripcionEnvoltura"]
                         };
                         ListadoIngredientes.Add(registro);
                     }
@@ -249,7 +249,7 @@ namespace EltaTra.Data
             }
             finally
             {
-                Qry.cerrarConexion();
+                conn.cerrarConexion();
             }
 
             return ListadoIngredientes;

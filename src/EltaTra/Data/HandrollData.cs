@@ -130,13 +130,13 @@ namespace EltaTra.Data
                 SqlDataReader dr = com.ExecuteReader();
                 while (dr.Read())
                 {
-                    Handroll Gy = new Handroll
+                    Handroll Hr = new Handroll
                     {
                         IdHandroll = (int) dr["IdHandroll"],
                         Descripcion = Convert.ToString(dr["Descripcion"]).Trim(),
                         Precio = (int) dr["Precio"]
                     };
-                    resultado.Add(Gy);
+                    resultado.Add(Hr);
                 }
             }
             catch (SqlException e)

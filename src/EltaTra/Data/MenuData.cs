@@ -108,7 +108,7 @@ namespace EltaTra.Data
 		}
 		public static List<Menu> ConsultaMenu(string campo, string registro)
 		{
-			List<Menu> clien = new List<Menu>();
+			List<Menu> listaMenus = new List<Menu>();
 			Conexion cnn = new Conexion();
 			SqlConnection conexion = cnn.abrirConexion(Servidor, BaseDatos);
 
@@ -129,7 +129,7 @@ namespace EltaTra.Data
 						DescripcionMenu = Convert.ToString(r1["DescripcionMenu"]).Trim(),
 						PathMenu = (string)r1["PathMenu"]
 					};
-					clien.Add(entidad);
+					listaMenus.Add(entidad);
 				}
 				
 			}
@@ -141,12 +141,12 @@ namespace EltaTra.Data
 			{
 				cnn.cerrarConexion();
 			}
-			return clien;
+			return listaMenus;
 		}
 
 		public static List<Menu> ListaMenu()
 		{
-			List<Menu> clien = new List<Menu>();
+			List<Menu> listaMenus = new List<Menu>();
 			Conexion cnn = new Conexion();
 			SqlConnection conexion = cnn.abrirConexion(Servidor, BaseDatos);
 
@@ -167,7 +167,7 @@ namespace EltaTra.Data
 							DescripcionMenu = r1.GetString(1).ToUpper(),
 							PathMenu = r1.GetString(2).ToUpper()
 						};
-						clien.Add(entidad);
+						listaMenus.Add(entidad);
 					}
 				}
 				
@@ -180,7 +180,7 @@ namespace EltaTra.Data
 			{
 				cnn.cerrarConexion();
 			}
-			return clien;
+			return listaMenus;
 		}
 	}
 }
