@@ -15,7 +15,6 @@ namespace EltaTra.Data
         public static string InsertaApanado(Apanado registro)
         {
             string Mensaje;
-            var conexion = new Conexion();
 
             string cnx = ConfigurationManager.ConnectionStrings["myConnection"].ConnectionString;
             SqlConnection conn = new SqlConnection(cnx);
@@ -43,8 +42,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                string er = "Error en el registro : " + e;
-                return er;
+                return "Error en el registro : " + e;
             }
             finally
             {
@@ -81,8 +79,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -111,8 +108,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                string er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -124,7 +120,6 @@ namespace EltaTra.Data
 
         public static List<Apanado> ConsultaApanado(string campo, string registro)
         {
-            var conexion = new Conexion();
             string cnx = ConfigurationManager.ConnectionStrings["myConnection"].ConnectionString;
             SqlConnection conn = new SqlConnection(cnx);
             conn.Open();
@@ -154,14 +149,6 @@ namespace EltaTra.Data
                     lista.Add(reg);
                 }
             }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
-            }
             finally
             {
                 conn.Close();
@@ -172,7 +159,6 @@ namespace EltaTra.Data
 
         public static List<Apanado> ListaApanados()
         {
-            var conexion = new Conexion();
             string cnx = ConfigurationManager.ConnectionStrings["myConnection"].ConnectionString;
             SqlConnection conn = new SqlConnection(cnx);
             conn.Open();
@@ -202,14 +188,6 @@ namespace EltaTra.Data
                         lista.Add(reg);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {

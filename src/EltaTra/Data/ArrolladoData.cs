@@ -38,8 +38,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                return er;
+                return "Error en el registro : " + e;
             }
             finally
             {
@@ -75,8 +74,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -112,8 +110,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -150,14 +147,6 @@ namespace EltaTra.Data
 
                     lista.Add(reg);
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {
@@ -196,14 +185,6 @@ namespace EltaTra.Data
                         lista.Add(reg);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {

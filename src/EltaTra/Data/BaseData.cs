@@ -38,8 +38,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                return er;
+                return "Error en el registro : " + e;
             }
             finally
             {
@@ -68,8 +67,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -105,8 +103,7 @@ namespace EltaTra.Data
             }
             catch (SqlException e)
             {
-                var er = "Error en el registro : " + e;
-                Mensaje = er;
+                Mensaje = "Error en el registro : " + e;
             }
             finally
             {
@@ -145,10 +142,6 @@ namespace EltaTra.Data
                     lista.Add(reg);
                 }
             }
-            catch (SqlException e)
-            {
-                throw;
-            }
             finally
             {
                 conexion.cerrarConexion();
@@ -183,14 +176,6 @@ namespace EltaTra.Data
                         lista.Add(reg);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {

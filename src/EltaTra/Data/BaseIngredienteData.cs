@@ -142,10 +142,6 @@ namespace EltaTra.Data
                     listaRegistros.Add(baseIng);
                 }
             }
-            catch (SqlException error)
-            {
-                throw;
-            }
             finally
             {
                 baseD.cerrarConexion();
@@ -180,10 +176,6 @@ namespace EltaTra.Data
                         }
                     }
                 }
-            }
-            catch (SqlException error)
-            {
-                throw;
             }
             finally
             {
@@ -228,10 +220,6 @@ namespace EltaTra.Data
                         }
                     }
                 }
-            }
-            catch (SqlException error)
-            {
-                throw;
             }
             finally
             {

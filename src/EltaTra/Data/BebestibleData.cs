@@ -141,14 +141,6 @@ namespace EltaTra.Data
                     listaRegistros.Add(bebestible);
                 }
             }
-            catch (SqlException error)
-            {
-                throw;
-            }
-            catch (Exception error)
-            {
-                throw;
-            }
             finally
             {
                 bD.cerrarConexion();
@@ -185,14 +177,6 @@ namespace EltaTra.Data
                         }
                     }
                 }
-            }
-            catch (SqlException error)
-            {
-                throw;
-            }
-            catch (Exception error)
-            {
-                throw;
             }
             finally
             {

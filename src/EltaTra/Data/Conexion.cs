@@ -9,19 +9,9 @@ namespace EltaTra.Data
 
         public override SqlConnection abrirConexion(string servidor, string baseDatos)
         {
-            bool resultado = false;
-
             string conectarDB = "Data Source = " + servidor + "; " + "Initial Catalog = " + baseDatos + ";" + "Integrated Security = True";            
             conexionSql = new SqlConnection(conectarDB);
-            try
-            {
-                conexionSql.Open();                
-                resultado = true;
-            }
-            catch (SqlException Excepcion)
-            {
-                throw;
-            }
+            conexionSql.Open();
 
             return conexionSql;
         }

@@ -130,14 +130,6 @@ namespace EltaTra.Data
                     listaRegistros.Add(corteSushi);
                 }
             }
-            catch (SqlException error)
-            {
-                throw;
-            }
-            catch (Exception error)
-            {
-                throw;
-            }
             finally
             {
                 bD.cerrarConexion();
@@ -173,14 +165,6 @@ namespace EltaTra.Data
                         }
                     }
                 }
-            }
-            catch (SqlException error)
-            {
-                throw;
-            }
-            catch (Exception error)
-            {
-                throw;
             }
             finally
             {

@@ -141,10 +141,6 @@ namespace EltaTra.Data
                     lista.Add(registro);
                 }
             }
-            catch (Exception ex)
-            {
-                throw;
-            }
             finally
             {
                 con.cerrarConexion();
@@ -181,10 +177,6 @@ namespace EltaTra.Data
                         lista.Add(registro);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {

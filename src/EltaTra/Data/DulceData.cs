@@ -141,10 +141,6 @@ namespace EltaTra.Data
                     lista.Add(registro);
                 }
             }
-            catch (Exception ex)
-            {
-                throw;
-            }
             finally
             {
                 con.cerrarConexion();
@@ -179,14 +175,6 @@ namespace EltaTra.Data
                         lista.Add(registro);
                     }
                 }
-            }
-            catch (SqlException ex)
-            {
-                throw;
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {

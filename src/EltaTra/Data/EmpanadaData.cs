@@ -140,14 +140,6 @@ namespace EltaTra.Data
                     lista.Add(registros);
                 }
             }
-            catch (SqlException ex)
-            {
-                throw;
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
             finally
             {
                 con.cerrarConexion();
@@ -182,14 +174,6 @@ namespace EltaTra.Data
                         lista.Add(registro);
                     }
                 }
-            }
-            catch (SqlException ex)
-            {
-                throw;
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {

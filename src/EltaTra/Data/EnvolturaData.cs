@@ -135,14 +135,6 @@ namespace EltaTra.Data
                     lista.Add(registros);
                 }
             }
-            catch (SqlException ex)
-            {
-                throw;
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
             finally
             {
                 con.cerrarConexion();
@@ -176,14 +168,6 @@ namespace EltaTra.Data
                         };
                         lista.Add(registros);
                 }
-            }
-            catch (SqlException ex)
-            {
-                throw;
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {

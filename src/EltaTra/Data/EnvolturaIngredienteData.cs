@@ -154,10 +154,6 @@ namespace EltaTra.Data
                     resultado.Add(EnvIng);
                 }
             }
-            catch (Exception e)
-            {
-                throw;
-            }
             finally
             {
                 conn.cerrarConexion();
@@ -194,10 +190,6 @@ namespace EltaTra.Data
                         resultado.Add(EnvIng);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
             }
             finally
             {
@@ -242,10 +234,6 @@ namespace EltaTra.Data
                     }
                 }
 
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {

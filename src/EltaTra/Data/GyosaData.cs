@@ -149,14 +149,6 @@ namespace EltaTra.Data
                     resultado.Add(Gy);
                 }
             }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
-            }
             finally
             {
                 conn.cerrarConexion();
@@ -193,14 +185,6 @@ namespace EltaTra.Data
                         resultado.Add(Gy);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {

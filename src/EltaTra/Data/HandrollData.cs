@@ -139,14 +139,6 @@ namespace EltaTra.Data
                     resultado.Add(Hr);
                 }
             }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
-            }
             finally
             {
                 conn.cerrarConexion();
@@ -181,14 +173,6 @@ namespace EltaTra.Data
                         resultado.Add(Hr);
                     }
                 }
-            }
-            catch (SqlException e)
-            {
-                throw;
-            }
-            catch (Exception e)
-            {
-                throw;
             }
             finally
             {

@@ -141,14 +141,6 @@ namespace EltaTra.Data
 				}
 
 			}
-			catch (SqlException ex)
-			{
-				throw;
-			}
-			catch (Exception error)
-			{
-				throw;
-			}
 			finally
 			{
 				cnn.cerrarConexion();
@@ -184,14 +176,6 @@ namespace EltaTra.Data
 					}
 				}
 
-			}
-			catch (SqlException ex)
-			{
-				throw;
-			}
-			catch (Exception error)
-			{
-				throw;
 			}
 			finally
 			{
@@ -236,14 +220,6 @@ namespace EltaTra.Data
 					}
 				}
 
-			}
-			catch (SqlException ex)
-			{
-				throw;
-			}
-			catch (Exception error)
-			{
-				throw;
 			}
 			finally
 			{

@@ -119,14 +119,6 @@ namespace EltaTra.Data
 				}
 
 			}
-			catch (SqlException ex)
-			{
-				throw;
-			}
-			catch (Exception error)
-			{
-				throw;
-			}
 			finally
 			{
 				cnn.cerrarConexion();
@@ -161,14 +153,6 @@ namespace EltaTra.Data
 					}
 				}
 
-			}
-			catch (SqlException ex)
-			{
-				throw;
-			}
-			catch (Exception error)
-			{
-				throw;
 			}
 			finally
 			{

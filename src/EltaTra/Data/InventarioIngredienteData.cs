@@ -151,10 +151,6 @@ namespace EltaTra.Data
 				}
 				
 			}
-			catch (Exception ex)
-			{
-				throw;
-			}
 			finally
 			{
 				cnn.cerrarConexion();
@@ -192,10 +188,6 @@ namespace EltaTra.Data
 					ingres.Add(entidad);
 				}
 
-			}
-			catch (Exception ex)
-			{
-				throw;
 			}
 			finally
 			{

@@ -133,10 +133,6 @@ namespace EltaTra.Data
 				}
 				
 			}
-			catch (Exception ex)
-			{
-				throw;
-			}
 			finally
 			{
 				cnn.cerrarConexion();
@@ -171,10 +167,6 @@ namespace EltaTra.Data
 					}
 				}
 				
-			}
-			catch (Exception ex)
-			{
-				throw;
 			}
 			finally
 			{

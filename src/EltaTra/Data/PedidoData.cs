@@ -132,14 +132,6 @@ namespace EltaTra.Data
                     listaPedidos.Add(pedido);
                 }
             }
-            catch (SqlException error)
-            {
-                throw;
-            }
-            catch (Exception error)
-            {
-                throw;
-            }
             finally
             {
                 conexion.cerrarConexion();
@@ -174,10 +166,6 @@ namespace EltaTra.Data
                         listaPedidos.Add(pedido);
                     }
                 }
-            }
-            catch (Exception error)
-            {
-                throw;
             }
             finally
             {

@@ -49,10 +49,6 @@ namespace EltaTra.Data
                     }
                 }
             }
-            catch (Exception error)
-            {
-                throw;
-            }
             finally
             {
                 conexion.cerrarConexion();
@@ -122,10 +118,6 @@ namespace EltaTra.Data
                     }
                 }
             }
-            catch (Exception error)
-            {
-                throw;
-            }
             finally
             {
                 conexion.cerrarConexion();
@@ -159,10 +151,6 @@ namespace EltaTra.Data
                     //Se agrega el registo del mapeo a una lista
                     listaUsuarios.Add(usuario);
                 }
-            }
-            catch (Exception error)
-            {
-                throw;
             }
             finally
             {
