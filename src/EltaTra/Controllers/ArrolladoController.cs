@@ -35,7 +35,7 @@ namespace EltaTra.Controllers
         }
 
         [HttpDelete]
-        public string EliminaIngrediente(Arrollado arrollado)
+        public string EliminaArrollado(Arrollado arrollado)
         {
             return ArrolladoData.EliminaArrollado(arrollado);
         }

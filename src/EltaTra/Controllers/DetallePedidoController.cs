@@ -35,7 +35,7 @@ namespace EltaTra.Controllers
         }
 
         [HttpDelete]
-        public string EliminaBase(DetallePedido registro)
+        public string EliminaDetallePedido(DetallePedido registro)
         {
             return DetallePedidoData.EliminaDetallePedido(registro);
         }

@@ -29,7 +29,7 @@ namespace EltaTra.Controllers
         }
 
         [HttpDelete]
-        public string EliminaEnvoltura(InventarioIngrediente registro)
+        public string EliminaInventarioIngrediente(InventarioIngrediente registro)
         {
             return InventarioIngredienteData.EliminaInventarioIngrediente(registro);
         }
