@@ -99,7 +99,7 @@ namespace EltaTra.Data
             try
             {
                 comando.ExecuteNonQuery();
-                Mensaje = "Registro eliminado...";
+                Mensaje = Convert.ToString(comando.Parameters["@mensaje"].Value);
             }
             catch (SqlException e)
             {
